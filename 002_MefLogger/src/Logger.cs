@@ -32,6 +32,7 @@ namespace MefLogger
 
         public void Dispose()
         {
+            h.Dispose();
             h = null;
             // Once the static field is cleared, the next GetLogger call creates a new Logger and
             // loads the plugins again.
