@@ -10,6 +10,7 @@ namespace MefLogger
     class PluginHandler : IDisposable
     {
        AggregateCatalog catalog = new AggregateCatalog();
+        CompositionContainer container;
 
         /// <summary>
         /// When ComposeParts runs, MEF fills this list with every IMefLogger export found in the
@@ -30,7 +31,7 @@ namespace MefLogger
             AddinList = new List<IMefLogger>();
             // Only *.dll files in the folder named by the PluginPath setting are scanned.
             catalog.Catalogs.Add(new DirectoryCatalog(GetConfigurationPath(), "*.dll"));           
-            var container = new CompositionContainer(catalog);           
+            container = new CompositionContainer(catalog);           
             // If no matching exports are found, the list stays empty and WriteLog does nothing.
             container.ComposeParts(this);      
         }
@@ -65,6 +66,8 @@ namespace MefLogger
 
         public void Dispose()
         {
+            container.Dispose();
+            container = null;
             catalog.Dispose();
             catalog = null;
             AddinList.Clear();
