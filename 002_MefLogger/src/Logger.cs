@@ -5,11 +5,11 @@ namespace MefLogger
     public class Logger : IDisposable
     {
         static Logger singletonLogger;
-        PluginHandler h;
+        PluginHandler pluginHandler;
         private Logger()
         {
-            h = new PluginHandler();
-            h.InitializePlugins();
+            pluginHandler = new PluginHandler();
+            pluginHandler.InitializePlugins();
         }
 
         /// <summary>
@@ -27,13 +27,13 @@ namespace MefLogger
 
         public void Log(string message)
         {
-            h.WriteLog(message);
+            pluginHandler.WriteLog(message);
         }
 
         public void Dispose()
         {
-            h.Dispose();
-            h = null;
+            pluginHandler.Dispose();
+            pluginHandler = null;
             // Once the static field is cleared, the next GetLogger call creates a new Logger and
             // loads the plugins again.
             singletonLogger = null;

@@ -44,9 +44,9 @@ namespace MefLogger
         {
             // Each plugin gets the message in list order. An exception thrown by one plugin stops
             // the ones after it.
-            foreach (var type in AddinList)
+            foreach (var plugin in AddinList)
             {
-                type.Log(message);
+                plugin.Log(message);
             }
         }
 
